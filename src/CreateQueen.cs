@@ -6,16 +6,16 @@ public class CreateQueen : MonoBehaviour
     /// Filled in Start from objects tagged RespawnPoint; random.Next(6) assumes at least six of
     /// them.
     /// </summary>
-    private GameObject[] gameObjects;
+    private GameObject[] respawnPoints;
     private System.Random random = new System.Random();
     GameObject queen;
 
     void Start()
     {
-        gameObjects = GameObject.FindGameObjectsWithTag("RespawnPoint");
+        respawnPoints = GameObject.FindGameObjectsWithTag("RespawnPoint");
         queen = Instantiate(Resources.Load("Queen G")) as GameObject;
         int gObj = random.Next(6);
-        queen.transform.parent = gameObjects[gObj].transform;
+        queen.transform.parent = respawnPoints[gObj].transform;
         queen.transform.localPosition = Vector3.zero;
     }
 
@@ -28,7 +28,7 @@ public class CreateQueen : MonoBehaviour
             // Reactivates the queen in case a tap hid it.
             queen.SetActive(true);
             int gObj = random.Next(6);
-            queen.transform.parent = gameObjects[gObj].transform;
+            queen.transform.parent = respawnPoints[gObj].transform;
             queen.transform.localPosition = Vector3.zero;
         }
     }
