@@ -14,8 +14,7 @@ public class CreateQueen : MonoBehaviour
     {
         respawnPoints = GameObject.FindGameObjectsWithTag("RespawnPoint");
         queen = Instantiate(Resources.Load("Queen G")) as GameObject;
-        int gObj = random.Next(6);
-        queen.transform.parent = respawnPoints[gObj].transform;
+        queen.transform.parent = respawnPoints[random.Next(6)].transform;
         queen.transform.localPosition = Vector3.zero;
     }
 
@@ -23,12 +22,11 @@ public class CreateQueen : MonoBehaviour
     void Update()
     {
         // Roughly a one in one hundred chance each frame, so respawn timing depends on frame rate.
-        if ((random.Next(100) == 1))
+        if (random.Next(100) == 1)
         {
             // Reactivates the queen in case a tap hid it.
             queen.SetActive(true);
-            int gObj = random.Next(6);
-            queen.transform.parent = respawnPoints[gObj].transform;
+            queen.transform.parent = respawnPoints[random.Next(6)].transform;
             queen.transform.localPosition = Vector3.zero;
         }
     }
