@@ -37,21 +37,18 @@ public class TapQueen : MonoBehaviour
 
         if (Input.GetMouseButtonDown(0))
         {
-            if (Input.GetMouseButtonDown(0))
+            Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector2 touchPos = new Vector2(wp.x, wp.y);
+            // A zero direction makes the ray a point test at the cursor.
+            RaycastHit2D hit = Physics2D.Raycast(touchPos, Vector2.zero);
+            if (hit.collider != null)
             {
-                Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-                Vector2 touchPos = new Vector2(wp.x, wp.y);
-                // A zero direction makes the ray a point test at the cursor.
-                RaycastHit2D hit = Physics2D.Raycast(touchPos, Vector2.zero);
-                 if (hit.collider != null)
-                {
-                    Debug.Log(hit.collider.gameObject.name);
-                    hit.collider.gameObject.SetActive(false);
-                    point++;
-                    // Requires an object named PointText with a Text component, found again on
-                    // every hit.
-                    GameObject.Find("PointText").GetComponent<Text>().text = point.ToString();
-                }
+                Debug.Log(hit.collider.gameObject.name);
+                hit.collider.gameObject.SetActive(false);
+                point++;
+                // Requires an object named PointText with a Text component, found again on
+                // every hit.
+                GameObject.Find("PointText").GetComponent<Text>().text = point.ToString();
             }
         }
     }
